@@ -1,5 +1,6 @@
 #:project ../src/core.csproj
-// Does FXServer's part: creates the script, starts the resource, runs typed commands.
+#:property PublishAot=false
+// Does FXServer's part: starts the resource and runs typed commands.
 using CitizenFX.Core;
 using CitizenFX.Core.Native;
 

@@ -21,9 +21,9 @@ namespace core.Server
 
             API.RegisterCommand("car", new Action<int, List<object>, string>((source, args, raw) =>
             {
-                // The reply is sent through a server-side event rather than to the issuing client,
-                // and the colour triple is red.
-                TriggerEvent("chat:addMessage", new
+                // The reply is sent to the client of the player who issued the command, and the
+                // colour triple is red.
+                TriggerClientEvent(new PlayerList()[source], "chat:addMessage", new
                 {
                     color = new[] { 255, 0, 0 },
                     args = new[]

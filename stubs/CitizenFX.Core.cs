@@ -1,6 +1,7 @@
 // Stand-in for FXServer's CitizenFX.Core, which no registry serves.
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
 
 namespace CitizenFX.Core
 {
@@ -19,6 +20,18 @@ namespace CitizenFX.Core
                 script.EventHandlers[eventName]?.DynamicInvoke(args);
             }
         }
+
+        public static void TriggerClientEvent(Player player, string eventName, params object[] args)
+        {
+            Console.WriteLine($"{player.Handle} <- {eventName} {JsonSerializer.Serialize(args)}");
+        }
+    }
+
+    public record Player(int Handle);
+
+    public class PlayerList
+    {
+        public Player this[int netId] => new(netId);
     }
 
     public class EventHandlerDictionary : Dictionary<string, Action<string>>
