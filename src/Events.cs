@@ -1,4 +1,3 @@
-using Logging.Server;
 using System;
 
 namespace core.Server

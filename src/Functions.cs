@@ -1,6 +1,5 @@
 using CitizenFX.Core;
 using CitizenFX.Core.Native;
-using Logging.Server;
 using System;
 using System.Collections.Generic;
 
